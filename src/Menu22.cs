@@ -1183,7 +1183,7 @@ public class Menu22 : MonoBehaviour
 				// Runs whenever neither the level grid nor settings is open, so the idle main menu
 				// holds Time.timeScale at 0. Time.deltaTime is then 0 and the music countdown in
 				// Update stops until a screen sets the scale back to 1.
-				menu_bool =false;
+				menu_bool =true;
 				if (PlayerPrefs.GetString ("MusicOn") == "True")
 				{ 
 					if (GUI.Button (new Rect (SW * 0.91f, SH * 0.27f, SW * 0.08f, SH * 0.09f), musicOnText,mySkin.customStyles[6]))

@@ -122,7 +122,7 @@ public class MenuTests
 		PlayerPrefs.SetInt ("Load", 0);
 		Run (Back);
 		Assert.False (Shows ("level_bg"));
-		Assert.True (Shows ("style1"));
+		Assert.True (Shows ("style1") && Shows ("menuBG"));
 		Run (Play);
 		Assert.Equal ("1", PlayerPrefs.GetString ("Load"));
 		Assert.True (Shows ("style14") && Shows ("style23"));
