@@ -48,10 +48,6 @@ namespace UnityEngine
 		public static float volume = 1;
 	}
 
-	public class Coroutine
-	{
-	}
-
 	public class WaitForSeconds
 	{
 		internal readonly float seconds;
@@ -71,10 +67,9 @@ namespace UnityEngine
 			Console.WriteLine (message);
 		}
 
-		public Coroutine StartCoroutine (IEnumerator routine)
+		public void StartCoroutine (IEnumerator routine)
 		{
 			Engine.Resume (routine);
-			return new Coroutine ();
 		}
 
 		public void Invoke (string methodName, float time)
