@@ -177,7 +177,7 @@ public class Menu22 : MonoBehaviour
 		time-=Time.deltaTime;
 		// Truncates to whole seconds. The countdown starts at 70, so seconds reads 69 during
 		// roughly the first second, 50 about 20 s in and 30 about 40 s in.
-		seconds=(int)(time/1);
+		seconds=(int)time;
 		// Each whole second lasts many frames, so every clip is guarded by a one-shot flag.
 		// Without the flag, PlayOneShot would fire on every frame of that second and stack copies
 		// of the clip.
