@@ -75,7 +75,7 @@ public class Menu22 : MonoBehaviour
 	bool menu_bool = true;
 	public Texture Logo_text;
 	bool SettingBool;
-	bool Buttons_False = true;
+	bool Buttons_Shown = true;
 	bool HelpTextureBool;
 	private Texture texTryMe;
 	public AudioClip buttonClick;
@@ -276,7 +276,7 @@ public class Menu22 : MonoBehaviour
 					level9_hov = false;
 					level10_hov = false;
 					show_menu_Ads=true;
-					Buttons_False = true;
+					Buttons_Shown = true;
 					menu_bool =true;
 					level_bool = false;
 					level1_bool = false;
@@ -1110,16 +1110,16 @@ public class Menu22 : MonoBehaviour
 		}
 		if (!isQuit) 
 		{
-			if (Buttons_False) 
+			if (Buttons_Shown) 
 			{
 				if (GUI.Button (new Rect (SW * 0.52f, SH * 0.8f, SW * 0.18f, SH * 0.12f),helpBtn,mySkin.customStyles[5])) {
 					HelpTextureBool = true;
-					Buttons_False = false;
+					Buttons_Shown = false;
 				}
 				if (GUI.Button (new Rect (SW * 0.12f, SH * 0.8f, SW * 0.18f, SH * 0.12f), "",mySkin.customStyles[1])) {
 					Time.timeScale = 1;
 					menu_bool = false;
-					Buttons_False = false;
+					Buttons_Shown = false;
 					level_bool = true;
 					if (GoogleAnalyticsV3.instance) {
 					GoogleAnalyticsV3.instance.LogEvent("jet Ski Racer 2015", "Main Menu", "Level selection",1);
@@ -1241,7 +1241,7 @@ public class Menu22 : MonoBehaviour
 	/// </summary>
 	public virtual void Button_true()
 	{
-		Buttons_False = true;
+		Buttons_Shown = true;
 	}
 	/// <summary>
 	/// Shows the platform's large spinning activity indicator. Waiting 0 seconds still yields until
