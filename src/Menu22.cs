@@ -5,14 +5,12 @@ using UnityEngine;
 [Serializable]
 public class Menu22 : MonoBehaviour
 {
+	// The private Texture fields here are never assigned in this class, so buttons that use them
+	// rely on their GUIStyle for visuals.
 	private Texture2D mainMenuBtnBG;
 	private Texture missionBtn;
 	private Texture helpBtn;
 	private Texture helpText;
-	/// <summary>
-	/// The private Texture fields here are never assigned in this class, so buttons that use them
-	/// rely on their GUIStyle for visuals.
-	/// </summary>
 	private Texture startBtn;
 	private Texture instructionBG;
 	private Texture backText;
